@@ -17,7 +17,8 @@ namespace DAO
         {
             get
             {
-                return "Data Source=db-host.example;Initial Catalog=DB_TDTV_E4;Integrated Security=True";
+                if (connectionString == null) connectionString = ReadConnectionString(AppDomain.CurrentDomain.BaseDirectory + "ConnectionString.xml");
+                return connectionString;
             }
         }
 
