@@ -1,3 +1,4 @@
+using System.Data.SqlClient;
 using DTO;
 using Xunit;
 
@@ -51,6 +52,15 @@ namespace DAO.Tests
             Assert.False(ACCOUNT_DAO.CheckhAccountByMa_Congty(acc.Ma_Congty));
             Assert.False(ACCOUNT_DAO.CheckAccountByUsername(acc.Username));
             Assert.Empty(ACCOUNT_DAO.LayDanhSachAccountByMaAccout(acc.Ma_Account));
+        }
+
+        [Fact]
+        public void Writes_fail_on_a_taken_key_and_report_false_on_a_missing_one()
+        {
+            ACCOUNT_DTO acc = NewAccount();
+            Assert.True(ACCOUNT_DAO.InsertAccount(acc));
+            Assert.Throws<SqlException>(() => ACCOUNT_DAO.InsertAccount(acc));
+            Assert.False(LOAI_ACCOUNT_DAO.UpdateLoaiAccount(new LOAI_ACCOUNT_DTO { Ma = Keys.New(), TenLoaiAcc = "Khong co" }));
         }
 
         [Fact]

@@ -15,7 +15,7 @@ namespace DAO
             {
                 List<SqlParameter> parameters = new List<SqlParameter>();
                 parameters.Add(new SqlParameter("@MALOAIKYNANG", loaiKyNang.Ma));
-                parameters.Add(new SqlParameter("@MALOAIKYNANG", loaiKyNang.TenLoaiKyNang));
+                parameters.Add(new SqlParameter("@TENLOAIKYNANG", loaiKyNang.TenLoaiKyNang));
                 int numRows = SqlDataAccessHelper.ExecuteNoneQuery("sp_InsertLOAI_KY_NANG", parameters);
                 if (numRows == 1) result = true;
             }
@@ -32,7 +32,7 @@ namespace DAO
             {
                 List<SqlParameter> parameters = new List<SqlParameter>();
                 parameters.Add(new SqlParameter("@MALOAIKYNANG", loaiKyNang.Ma));
-                parameters.Add(new SqlParameter("@MALOAIKYNANG", loaiKyNang.TenLoaiKyNang));
+                parameters.Add(new SqlParameter("@TENLOAIKYNANG", loaiKyNang.TenLoaiKyNang));
                 int numRows = SqlDataAccessHelper.ExecuteNoneQuery("sp_UpdateLOAI_KY_NANG", parameters);
                 if (numRows == 1) result = true;
             }
@@ -68,7 +68,7 @@ namespace DAO
                 {
                     LOAI_KY_NANG_DTO lki = new LOAI_KY_NANG_DTO();
                     lki.Ma = int.Parse(row["MALOAIKYNANG"].ToString());
-                    lki.TenLoaiKyNang = row["MALOAIKYNANG"].ToString();
+                    lki.TenLoaiKyNang = row["TENLOAIKYNANG"].ToString();
                     lstLoaiKiNang.Add(lki);
                 }
             }
@@ -108,7 +108,7 @@ namespace DAO
                 {
                     LOAI_KY_NANG_DTO lki = new LOAI_KY_NANG_DTO();
                     lki.Ma = int.Parse(row["MALOAIKYNANG"].ToString());
-                    lki.TenLoaiKyNang = row["MALOAIKYNANG"].ToString();
+                    lki.TenLoaiKyNang = row["TENLOAIKYNANG"].ToString();
                     lstLoaiKiNang.Add(lki);
                 }
             }
