@@ -70,6 +70,7 @@ namespace DAO.Tests
             Assert.True(ACCOUNT_DAO.InsertAccount(acc));
             Assert.Equal(1, ACCOUNT_DAO.CheckUserLogin(acc.Username, "secret"));
             Assert.Equal(0, ACCOUNT_DAO.CheckUserLogin(acc.Username, "wrong"));
+            Assert.Equal(0, ACCOUNT_DAO.CheckUserLogin(acc.Username, "SECRET"));
             Assert.Equal(0, ACCOUNT_DAO.CheckUserLogin("nobody" + acc.Ma_Account, "secret"));
         }
 

@@ -181,5 +181,18 @@ namespace DAO.Tests
             Assert.True(BAI_POST_DAO.Delete_Bai_PostByMa(post.Mabaipost));
             Assert.False(BAI_POST_DAO.CheckBai_PostByMaBaiPost(post.Mabaipost));
         }
+
+        [Fact]
+        public void Post_title_lookup_tells_accents_apart()
+        {
+            string run = " " + Guid.NewGuid();
+            BAI_POST_DTO may = new BAI_POST_DTO { Mabaipost = Keys.New(), Maaccount = Keys.New(), Tenbaipost = "Tuyển thợ may" + run, Noidung = "", Solanbaocaosaipham = 0 };
+            BAI_POST_DTO mAy = new BAI_POST_DTO { Mabaipost = Keys.New(), Maaccount = Keys.New(), Tenbaipost = "Tuyển thợ máy" + run, Noidung = "", Solanbaocaosaipham = 0 };
+            Assert.True(BAI_POST_DAO.Insert_Bai_Post(may));
+            Assert.True(BAI_POST_DAO.Insert_Bai_Post(mAy));
+            Assert.Equal(may.Mabaipost, Assert.Single(BAI_POST_DAO.LayDanhSachBai_PostByTenBaiPost(may.Tenbaipost)).Mabaipost);
+            Assert.True(BAI_POST_DAO.CheckBai_PostByTenBaiPost(may.Tenbaipost));
+            Assert.Equal(may.Mabaipost, Assert.Single(BAI_POST_DAO.LayDanhSachBai_PostByTenBaiPost(may.Tenbaipost.ToUpper())).Mabaipost);
+        }
     }
 }
