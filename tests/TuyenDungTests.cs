@@ -186,13 +186,13 @@ namespace DAO.Tests
         public void Post_title_lookup_tells_accents_apart()
         {
             string run = " " + Guid.NewGuid();
-            BAI_POST_DTO may = new BAI_POST_DTO { Mabaipost = Keys.New(), Maaccount = Keys.New(), Tenbaipost = "Tuyển thợ may" + run, Noidung = "", Solanbaocaosaipham = 0 };
-            BAI_POST_DTO mAy = new BAI_POST_DTO { Mabaipost = Keys.New(), Maaccount = Keys.New(), Tenbaipost = "Tuyển thợ máy" + run, Noidung = "", Solanbaocaosaipham = 0 };
-            Assert.True(BAI_POST_DAO.Insert_Bai_Post(may));
-            Assert.True(BAI_POST_DAO.Insert_Bai_Post(mAy));
-            Assert.Equal(may.Mabaipost, Assert.Single(BAI_POST_DAO.LayDanhSachBai_PostByTenBaiPost(may.Tenbaipost)).Mabaipost);
-            Assert.True(BAI_POST_DAO.CheckBai_PostByTenBaiPost(may.Tenbaipost));
-            Assert.Equal(may.Mabaipost, Assert.Single(BAI_POST_DAO.LayDanhSachBai_PostByTenBaiPost(may.Tenbaipost.ToUpper())).Mabaipost);
+            BAI_POST_DTO sewing = new BAI_POST_DTO { Mabaipost = Keys.New(), Maaccount = Keys.New(), Tenbaipost = "Tuyển thợ may" + run, Noidung = "", Solanbaocaosaipham = 0 };
+            BAI_POST_DTO machines = new BAI_POST_DTO { Mabaipost = Keys.New(), Maaccount = Keys.New(), Tenbaipost = "Tuyển thợ máy" + run, Noidung = "", Solanbaocaosaipham = 0 };
+            Assert.True(BAI_POST_DAO.Insert_Bai_Post(sewing));
+            Assert.True(BAI_POST_DAO.Insert_Bai_Post(machines));
+            Assert.Equal(sewing.Mabaipost, Assert.Single(BAI_POST_DAO.LayDanhSachBai_PostByTenBaiPost(sewing.Tenbaipost)).Mabaipost);
+            Assert.True(BAI_POST_DAO.CheckBai_PostByTenBaiPost(sewing.Tenbaipost));
+            Assert.Equal(sewing.Mabaipost, Assert.Single(BAI_POST_DAO.LayDanhSachBai_PostByTenBaiPost(sewing.Tenbaipost.ToUpper())).Mabaipost);
         }
     }
 }
