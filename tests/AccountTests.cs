@@ -55,6 +55,18 @@ namespace DAO.Tests
         }
 
         [Fact]
+        public void Account_checks_are_true_where_several_accounts_match()
+        {
+            ACCOUNT_DTO first = NewAccount(), second = NewAccount();
+            second.Ma_Loai_Accout = first.Ma_Loai_Accout;
+            second.Ma_Congty = first.Ma_Congty;
+            Assert.True(ACCOUNT_DAO.InsertAccount(first));
+            Assert.True(ACCOUNT_DAO.InsertAccount(second));
+            Assert.True(ACCOUNT_DAO.CheckAccountByMa_Loai_Accout(first.Ma_Loai_Accout));
+            Assert.True(ACCOUNT_DAO.CheckhAccountByMa_Congty(first.Ma_Congty));
+        }
+
+        [Fact]
         public void Writes_fail_on_a_taken_key_and_report_false_on_a_missing_one()
         {
             ACCOUNT_DTO acc = NewAccount();
@@ -119,6 +131,17 @@ namespace DAO.Tests
             Assert.True(CO_CAC_QUYEN_DAO.Delete_Cap_Bac(quyen.Maquyen, quyen.MaloaiACC));
             Assert.False(CO_CAC_QUYEN_DAO.Check_Cap_BacByMa(quyen.Maquyen));
             Assert.False(CO_CAC_QUYEN_DAO.Check_Cap_BacByMaLoaiAcc(quyen.MaloaiACC));
+        }
+
+        [Fact]
+        public void Rights_checks_are_true_where_several_rows_match()
+        {
+            CO_CAC_QUYEN_DTO quyen = new CO_CAC_QUYEN_DTO { MaloaiACC = Keys.New(), Maquyen = Keys.New() };
+            Assert.True(CO_CAC_QUYEN_DAO.Insert_Quyen(quyen));
+            Assert.True(CO_CAC_QUYEN_DAO.Insert_Quyen(new CO_CAC_QUYEN_DTO { MaloaiACC = Keys.New(), Maquyen = quyen.Maquyen }));
+            Assert.True(CO_CAC_QUYEN_DAO.Insert_Quyen(new CO_CAC_QUYEN_DTO { MaloaiACC = quyen.MaloaiACC, Maquyen = Keys.New() }));
+            Assert.True(CO_CAC_QUYEN_DAO.Check_Cap_BacByMa(quyen.Maquyen));
+            Assert.True(CO_CAC_QUYEN_DAO.Check_Cap_BacByMaLoaiAcc(quyen.MaloaiACC));
         }
 
         [Fact]

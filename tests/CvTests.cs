@@ -70,6 +70,21 @@ namespace DAO.Tests
         }
 
         [Fact]
+        public void Online_cv_application_checks_are_true_where_several_match()
+        {
+            string tag = Guid.NewGuid().ToString();
+            APPLY_CV_DTO apply = new APPLY_CV_DTO { MaCV = Keys.New(), Mathongtintuyendung = Keys.New(), Duocduyet = 1, Mucluongmongmuon = "Luong " + tag, Muctieucongviec = "", Vitrimongmuon = "Vi tri " + tag };
+            Assert.True(APPLY_CV_DAO.Insert_Apply_CV(apply));
+            Assert.True(APPLY_CV_DAO.Insert_Apply_CV(new APPLY_CV_DTO { MaCV = Keys.New(), Mathongtintuyendung = apply.Mathongtintuyendung, Duocduyet = 1, Mucluongmongmuon = apply.Mucluongmongmuon, Muctieucongviec = "", Vitrimongmuon = apply.Vitrimongmuon }));
+            Assert.True(APPLY_CV_DAO.Insert_Apply_CV(new APPLY_CV_DTO { MaCV = apply.MaCV, Mathongtintuyendung = Keys.New(), Duocduyet = 1, Mucluongmongmuon = "", Muctieucongviec = "", Vitrimongmuon = "" }));
+            Assert.True(APPLY_CV_DAO.CheckApply_CVByMaThongTinTuyenDung(apply.Mathongtintuyendung));
+            Assert.True(APPLY_CV_DAO.CheckApply_CVByMaCV(apply.MaCV));
+            Assert.True(APPLY_CV_DAO.CheckApply_CVByDuocDuyet(1));
+            Assert.True(APPLY_CV_DAO.CheckApply_CVByViTriMongMuon(apply.Vitrimongmuon));
+            Assert.True(APPLY_CV_DAO.CheckApply_CVByMucLuongMongMuon(apply.Mucluongmongmuon));
+        }
+
+        [Fact]
         public void Applications_with_an_uploaded_cv()
         {
             APPLY_CV_UPLOAD_DTO apply = new APPLY_CV_UPLOAD_DTO { MaCVUpload = Keys.New(), Mathongtintuyendung = Keys.New(), Duocduyet = 0 };
@@ -84,6 +99,18 @@ namespace DAO.Tests
             Assert.True(APPLY_CV_UPLOAD_DAO.CheckApply_CV_UpLoadByMaThongTinTuyenDung(apply.Mathongtintuyendung));
             Assert.True(APPLY_CV_UPLOAD_DAO.DeleteApply_CVByMa(apply.MaCVUpload, apply.Mathongtintuyendung));
             Assert.False(APPLY_CV_UPLOAD_DAO.CheckApply_CV_UpLoadByMaCV(apply.MaCVUpload));
+        }
+
+        [Fact]
+        public void Uploaded_cv_application_checks_are_true_where_several_match()
+        {
+            APPLY_CV_UPLOAD_DTO apply = new APPLY_CV_UPLOAD_DTO { MaCVUpload = Keys.New(), Mathongtintuyendung = Keys.New(), Duocduyet = 1 };
+            Assert.True(APPLY_CV_UPLOAD_DAO.Insert_Apply_CV_UpLoad(apply));
+            Assert.True(APPLY_CV_UPLOAD_DAO.Insert_Apply_CV_UpLoad(new APPLY_CV_UPLOAD_DTO { MaCVUpload = Keys.New(), Mathongtintuyendung = apply.Mathongtintuyendung, Duocduyet = 1 }));
+            Assert.True(APPLY_CV_UPLOAD_DAO.Insert_Apply_CV_UpLoad(new APPLY_CV_UPLOAD_DTO { MaCVUpload = apply.MaCVUpload, Mathongtintuyendung = Keys.New(), Duocduyet = 1 }));
+            Assert.True(APPLY_CV_UPLOAD_DAO.CheckApply_CV_UpLoadByMaThongTinTuyenDung(apply.Mathongtintuyendung));
+            Assert.True(APPLY_CV_UPLOAD_DAO.CheckApply_CV_UpLoadByMaCV(apply.MaCVUpload));
+            Assert.True(APPLY_CV_UPLOAD_DAO.CheckApply_CV_UpLoadByDuocDuyet(1));
         }
 
         [Fact]

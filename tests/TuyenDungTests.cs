@@ -33,6 +33,15 @@ namespace DAO.Tests
         }
 
         [Fact]
+        public void Employer_class_check_is_true_where_several_companies_match()
+        {
+            int loai = Keys.New();
+            Assert.True(CONG_TY_TUYEN_DUNG_DAO.InsertAccount(new CONG_TY_TUYEN_DUNG_DTO { Macongty = Keys.New(), Maaccount = Keys.New(), Maloainhatuyendung = loai, Tencongty = "Cong ty C" }));
+            Assert.True(CONG_TY_TUYEN_DUNG_DAO.InsertAccount(new CONG_TY_TUYEN_DUNG_DTO { Macongty = Keys.New(), Maaccount = Keys.New(), Maloainhatuyendung = loai, Tencongty = "Cong ty D" }));
+            Assert.True(CONG_TY_TUYEN_DUNG_DAO.CheckCtyByMa_NhaTuyenDung(loai));
+        }
+
+        [Fact]
         public void Employer_class_upkeep()
         {
             PHAN_LOAI_NHA_TUYEN_DUNG_DTO loai = new PHAN_LOAI_NHA_TUYEN_DUNG_DTO { MaLoaiNhaTuyenDung = Keys.New(), TenLoaiNhaTuyenDung = "Vang", SoNgay = 30, SoTien = "500000" };
@@ -180,6 +189,18 @@ namespace DAO.Tests
             Assert.True(BAI_POST_DAO.CheckBai_PostByTenBaiPost(post.Tenbaipost));
             Assert.True(BAI_POST_DAO.Delete_Bai_PostByMa(post.Mabaipost));
             Assert.False(BAI_POST_DAO.CheckBai_PostByMaBaiPost(post.Mabaipost));
+        }
+
+        [Fact]
+        public void Post_checks_are_true_where_several_posts_match()
+        {
+            BAI_POST_DTO first = new BAI_POST_DTO { Mabaipost = Keys.New(), Maaccount = Keys.New(), Tenbaipost = "Tuyen dung " + Guid.NewGuid(), Noidung = "Mot", Solanbaocaosaipham = Keys.New() };
+            BAI_POST_DTO second = new BAI_POST_DTO { Mabaipost = Keys.New(), Maaccount = first.Maaccount, Tenbaipost = first.Tenbaipost, Noidung = "Hai", Solanbaocaosaipham = first.Solanbaocaosaipham };
+            Assert.True(BAI_POST_DAO.Insert_Bai_Post(first));
+            Assert.True(BAI_POST_DAO.Insert_Bai_Post(second));
+            Assert.True(BAI_POST_DAO.CheckBai_PostByMaAcc(first.Maaccount));
+            Assert.True(BAI_POST_DAO.CheckhBai_PostBySoLanBaoCaoSaiPham(first.Solanbaocaosaipham));
+            Assert.True(BAI_POST_DAO.CheckBai_PostByTenBaiPost(first.Tenbaipost));
         }
 
         [Fact]

@@ -120,7 +120,7 @@ namespace DAO
                 List<SqlParameter> parameters = new List<SqlParameter>();
                 parameters.Add(new SqlParameter("@MALOAIACC", Ma_Loai_Accout));
                 DataTable dt = SqlDataAccessHelper.ExecuteQuery("sp_SelectLOAIACC", parameters);
-                if (dt.Rows.Count == 1)
+                if (dt.Rows.Count > 0)
                 {
                     result = true;
                 }
@@ -158,7 +158,7 @@ namespace DAO
                 List<SqlParameter> parameters = new List<SqlParameter>();
                 parameters.Add(new SqlParameter("@MACONGTY", Ma_Congty));
                 DataTable dt = SqlDataAccessHelper.ExecuteQuery("sp_SelectCONGTY", parameters);
-                if (dt.Rows.Count == 1)
+                if (dt.Rows.Count > 0)
                 {
                     result = true;
                 }

@@ -84,7 +84,7 @@ namespace DAO
                 List<SqlParameter> param = new List<SqlParameter>();
                 param.Add(new SqlParameter("@MATHONGTINTUYENDUNG", MaThongTinTuyenDung));
                 DataTable dt = SqlDataAccessHelper.ExecuteQuery("sp_SelectAPPLY_CVsByAndMATHONGTINTUYENDUNG", param);
-                if (dt.Rows.Count == 1)
+                if (dt.Rows.Count > 0)
                 {
                     result = true;
                 }
@@ -119,7 +119,7 @@ namespace DAO
                 List<SqlParameter> param = new List<SqlParameter>();
                 param.Add(new SqlParameter("@MACV", MaCV));
                 DataTable dt = SqlDataAccessHelper.ExecuteQuery("sp_SelectAPPLY_CVsByAndMACV", param);
-                if (dt.Rows.Count == 1)
+                if (dt.Rows.Count > 0)
                 {
                     result = true;
                 }
@@ -154,7 +154,7 @@ namespace DAO
                 List<SqlParameter> param = new List<SqlParameter>();
                 param.Add(new SqlParameter("@DUOCDUYET", DuocDuyet));
                 DataTable dt = SqlDataAccessHelper.ExecuteQuery("sp_SelectAPPLY_CVsByAndDUOCDUYET", param);
-                if (dt.Rows.Count == 1)
+                if (dt.Rows.Count > 0)
                 {
                     result = true;
                 }
@@ -189,7 +189,7 @@ namespace DAO
                 List<SqlParameter> param = new List<SqlParameter>();
                 param.Add(new SqlParameter("@VITRIMONGMUON", ViTriMongMuon));
                 DataTable dt = SqlDataAccessHelper.ExecuteQuery("sp_SelectAPPLY_CVsByAndVITRIMONGMUON", param);
-                if (dt.Rows.Count == 1)
+                if (dt.Rows.Count > 0)
                 {
                     result = true;
                 }
@@ -224,7 +224,7 @@ namespace DAO
                 List<SqlParameter> param = new List<SqlParameter>();
                 param.Add(new SqlParameter("@MUCLUONGMONGMUON", MucLuongMongMuon));
                 DataTable dt = SqlDataAccessHelper.ExecuteQuery("sp_SelectAPPLY_CVsByAndMUCLUONGMONGMUON", param);
-                if (dt.Rows.Count == 1)
+                if (dt.Rows.Count > 0)
                 {
                     result = true;
                 }

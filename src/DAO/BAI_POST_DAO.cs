@@ -97,7 +97,7 @@ namespace DAO
 
                 DataTable dt = SqlDataAccessHelper.ExecuteQuery("sp_SelectBAI_POSTsByAndMAACCOUNT", sqlParams);
 
-                if (dt.Rows.Count == 1)
+                if (dt.Rows.Count > 0)
                 {
                     returnbool = true;
                 }
@@ -186,7 +186,7 @@ namespace DAO
 
                 DataTable dt = SqlDataAccessHelper.ExecuteQuery("sp_SelectBAI_POSTsByAndSOLANBAOCAOSAIPHAM", sqlParams);
 
-                if (dt.Rows.Count == 1)
+                if (dt.Rows.Count > 0)
                 {
                     returnbool = true;
                 }
@@ -230,7 +230,7 @@ namespace DAO
 
                 DataTable dt = SqlDataAccessHelper.ExecuteQuery("sp_SelectBAI_POSTsByAndTENBAIPOST", sqlParams);
 
-                if (dt.Rows.Count == 1)
+                if (dt.Rows.Count > 0)
                 {
                     returnbool = true;
                 }

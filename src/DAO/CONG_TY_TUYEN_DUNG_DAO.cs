@@ -220,7 +220,7 @@ namespace DAO
 
 
                     var dt = SqlDataAccessHelper.ExecuteQuery("sp_SelectCONG_TY_TUYEN_DUNGsByAndMALOAINHATUYENDUNG", listParameters);
-                    if (dt.Rows.Count == 1)
+                    if (dt.Rows.Count > 0)
                     {
 
                         blCty = true;

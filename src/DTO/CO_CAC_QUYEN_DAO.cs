@@ -75,7 +75,7 @@ namespace DAO
                 List<SqlParameter> parameters = new List<SqlParameter>();
                 parameters.Add(new SqlParameter("@MAQUYEN", Ma));
                 DataTable dt = SqlDataAccessHelper.ExecuteQuery("sp_SelectCO_CAC_QUYENsByAndMAQUYEN", parameters);
-                if (dt.Rows.Count == 1)
+                if (dt.Rows.Count > 0)
                 {
                     result = true;
                 }
@@ -110,7 +110,7 @@ namespace DAO
                 List<SqlParameter> parameters = new List<SqlParameter>();
                 parameters.Add(new SqlParameter("@MALOAIACC", MaLoaiAcc));
                 DataTable dt = SqlDataAccessHelper.ExecuteQuery("sp_SelectCO_CAC_QUYENsByAndMALOAIACC", parameters);
-                if (dt.Rows.Count == 1)
+                if (dt.Rows.Count > 0)
                 {
                     result = true;
                 }

@@ -107,7 +107,7 @@ namespace DAO
                 sp.Add(new SqlParameter("@MATHONGTINTUYENDUNG", MaThongTinTuyenDung));
 
                 DataTable dt = SqlDataAccessHelper.ExecuteQuery("sp_SelectAPPLY_CV_UPLOADsByAndMATHONGTINTUYENDUNG", sp);
-                if (dt.Rows.Count == 1)
+                if (dt.Rows.Count > 0)
                 {
                     result = true;
                 }
@@ -154,7 +154,7 @@ namespace DAO
                 sp.Add(new SqlParameter("@MACVUPLOAD", MaCV));
 
                 DataTable dt = SqlDataAccessHelper.ExecuteQuery("sp_SelectAPPLY_CV_UPLOADsByAndMACVUPLOAD", sp);
-                if (dt.Rows.Count == 1)
+                if (dt.Rows.Count > 0)
                 {
                     result = true;
                 }
@@ -201,7 +201,7 @@ namespace DAO
                 sp.Add(new SqlParameter("@DUOCDUYET", DuocDuyet));
 
                 DataTable dt = SqlDataAccessHelper.ExecuteQuery("sp_SelectAPPLY_CV_UPLOADsByAndDUOCDUYET", sp);
-                if (dt.Rows.Count == 1)
+                if (dt.Rows.Count > 0)
                 {
                     result = true;
                 }
