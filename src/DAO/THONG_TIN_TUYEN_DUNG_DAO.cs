@@ -153,9 +153,9 @@ namespace DAO
 
             try
             {
-                List<SqlParameter> parametetList = new List<SqlParameter>();
-                parametetList.Add(new SqlParameter("@MATHONGTINTUYENDUNG", thongTinTuyenDungID));
-                DataTable dt = SqlDataAccessHelper.ExecuteQuery("sp_SelectTHONG_TIN_TUYEN_DUNG", parametetList);
+                List<SqlParameter> parameterList = new List<SqlParameter>();
+                parameterList.Add(new SqlParameter("@MATHONGTINTUYENDUNG", thongTinTuyenDungID));
+                DataTable dt = SqlDataAccessHelper.ExecuteQuery("sp_SelectTHONG_TIN_TUYEN_DUNG", parameterList);
                 DataRow dr = dt.Rows[0];
                 thongTinTuyenDungDto.MaThongTinTuyenDung = int.Parse(dr["MATHONGTINTUYENDUNG"].ToString());
                 thongTinTuyenDungDto.MaCongTy = int.Parse(dr["MACONGTY"].ToString());
@@ -340,9 +340,9 @@ namespace DAO
             bool returnValue = false;
             try
             {
-                List<SqlParameter> parametetList = new List<SqlParameter>();
-                parametetList.Add(new SqlParameter("@MATHONGTINTUYENDUNG", thongTinTuyenDungID));
-                DataTable dt = SqlDataAccessHelper.ExecuteQuery("sp_SelectTHONG_TIN_TUYEN_DUNG", parametetList);
+                List<SqlParameter> parameterList = new List<SqlParameter>();
+                parameterList.Add(new SqlParameter("@MATHONGTINTUYENDUNG", thongTinTuyenDungID));
+                DataTable dt = SqlDataAccessHelper.ExecuteQuery("sp_SelectTHONG_TIN_TUYEN_DUNG", parameterList);
 
                 if (dt.Rows.Count == 1)
                 {
