@@ -121,7 +121,7 @@ namespace DAO
                     jobSeeker.HoVaTenLot = dr["HO_VA_TEN_LOT"].ToString();
                     jobSeeker.Ten = dr["TEN"].ToString();
                     jobSeeker.NgaySinh = DateTime.Parse( dr["NGAYSINH"].ToString());
-                    jobSeeker.GioiTinh = (dr["GIOITINH"].ToString());
+                    jobSeeker.GioiTinh = dr["GIOITINH"].ToString();
                     jobSeeker.Email = dr["EMAIL"].ToString();
                     jobSeeker.HinhAnhCaNhan = dr["HINHANHCANHAN"].ToString();
                     jobSeeker.DiaChi = dr["DIACHI"].ToString();
